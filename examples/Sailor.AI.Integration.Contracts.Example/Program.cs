@@ -3,12 +3,6 @@ using Sailor.AI.Integration.Contracts;
 using Sailor.AI.Integration.Contracts.Mutations;
 
 // The caller's side of one approved mutation: read the approved-operation header, report the outcome.
-if (args.Length != 2)
-{
-    Console.Error.WriteLine("usage: <approved-operation header value> <outcome status>");
-    return 2;
-}
-
 var approval = MutationApproval.FromHeaderValue(args[0]);
 if (!approval.IsApproved)
 {
