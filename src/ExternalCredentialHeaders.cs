@@ -1,5 +1,3 @@
-using Sailor.AI.Integration.Contracts;
-
 namespace Sailor.AI.Integration.Contracts;
 
 /// <summary>
